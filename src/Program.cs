@@ -142,6 +142,7 @@ namespace Project
 
             if (iErrorCode > -1)
             {
+                BII_Set_Baud_Rate_MT(pUnitHandle, BaudRate);
                 IsSerial = true;
             }
             else
