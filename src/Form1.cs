@@ -57,10 +57,18 @@ namespace Project
                 strMsg = String.Format(("Establishing Serial Connection"));
                 DisplayFeedback(strMsg, 100);
 
-                // Load DeviceCommand Properties with current data
-                curDevice.DeviceSerialPort = Convert.ToInt32(Enter_SerialPort.Text);
-                curDevice.DeviceNetID = Convert.ToInt32(Enter_NetID.Text);
-                curDevice.DeviceBaudRate = Convert.ToInt32(Enter_BaudRate.Text);
+                // Load DeviceCommand Properties with current data; an empty or non-numeric entry
+                // is reported and nothing is opened.
+                int iSerialPort, iNetID, iBaudRate;
+                if (!Int32.TryParse(Enter_SerialPort.Text, out iSerialPort) || !Int32.TryParse(Enter_NetID.Text, out iNetID)
+                    || !Int32.TryParse(Enter_BaudRate.Text, out iBaudRate))
+                {
+                    DisplayFeedback(("Serial settings must be numbers"), 100);
+                    return;
+                }
+                curDevice.DeviceSerialPort = iSerialPort;
+                curDevice.DeviceNetID = iNetID;
+                curDevice.DeviceBaudRate = iBaudRate;
 
                 int iErrorCode = curDevice.OpenSerialConnection();
                 // A negative code means failure. Zero or above counts as open, the same rule

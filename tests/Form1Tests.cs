@@ -111,7 +111,7 @@ namespace Project.Tests
         }
 
         [Fact]
-        public void ConnectWithAMalformedAddressOrNoPortLeavesTheFormOffline()
+        public void ConnectWithAMalformedAddressOrSerialEntryLeavesTheFormOffline()
         {
             Find<TextBox>("Enter_IPADD").Text = "127.0.0";
             Click("ConnectButton");
@@ -121,6 +121,11 @@ namespace Project.Tests
             Find<TextBox>("Enter_SerialPort").Text = "0";
             Click("ConnectButton");
             Assert.StartsWith("Error opening Serial Port: -", feedback.Last());
+
+            Find<TextBox>("Enter_SerialPort").Text = "1";
+            Find<TextBox>("Enter_NetID").Text = "";
+            Click("ConnectButton");
+            Assert.Equal("Serial settings must be numbers", feedback.Last());
 
             Assert.True(Enabled("ConnectButton") && Enabled("Enter_SerialPort"));
             Assert.False(Enabled("DisconnectButton") || Enabled("butWiegandEnable"));
