@@ -54,7 +54,7 @@ namespace Project
             // Attempt communication with the unit in a serial manner...
             if (radioIsTCPIP.Checked == false)
             {
-                strMsg = String.Format(("Establishing Serial Connection"));
+                strMsg = "Establishing Serial Connection";
                 DisplayFeedback(strMsg, 100);
 
                 // Load DeviceCommand Properties with current data; an empty or non-numeric entry
@@ -63,7 +63,7 @@ namespace Project
                 if (!Int32.TryParse(Enter_SerialPort.Text, out iSerialPort) || !Int32.TryParse(Enter_NetID.Text, out iNetID)
                     || !Int32.TryParse(Enter_BaudRate.Text, out iBaudRate))
                 {
-                    DisplayFeedback(("Serial settings must be numbers"), 100);
+                    DisplayFeedback("Serial settings must be numbers", 100);
                     return;
                 }
                 curDevice.DeviceSerialPort = iSerialPort;
@@ -75,29 +75,29 @@ namespace Project
                 // DeviceCommands uses to set its flag.
                 if (iErrorCode <= -1)
                 {
-                    strMsg = String.Format(("Error opening Serial Port: {0}"), iErrorCode);
+                    strMsg = String.Format("Error opening Serial Port: {0}", iErrorCode);
                     DisplayFeedback(strMsg, 100);
                 }
                 else
                 {
-                    DisplayFeedback(("Serial Port Open"), 100);
+                    DisplayFeedback("Serial Port Open", 100);
                 }
             }
             else
             {
                 curDevice.DeviceIPAddress = Enter_IPADD.Text;
-                strMsg = String.Format(("Establishing Ethernet Connection"));
+                strMsg = "Establishing Ethernet Connection";
                 DisplayFeedback(strMsg, 100);
 
                 int iErrorCode = curDevice.EthernetConnection();
                 if (iErrorCode <= -1)
                 {
-                    strMsg = String.Format(("Error Opening port: {0}"), iErrorCode);
+                    strMsg = String.Format("Error Opening port: {0}", iErrorCode);
                     DisplayFeedback(strMsg, 100);
                 }
                 else
                 {
-                    strMsg = String.Format(("Ethernet Port Open"));
+                    strMsg = "Ethernet Port Open";
                     DisplayFeedback(strMsg, 500);
                 }
             }
@@ -115,24 +115,24 @@ namespace Project
                 if (status == 0)
                 {
                     {
-                        strMsg = String.Format(("The unit is idle: {0}"), status);
+                        strMsg = String.Format("The unit is idle: {0}", status);
                         DisplayFeedback(strMsg, 100);
                         CheckPollingModeStatus();
                     }
                 }
                 else if (status == 1)
                 {
-                    strMsg = String.Format(("The unit is busy: {0}"), status);
+                    strMsg = String.Format("The unit is busy: {0}", status);
                     DisplayFeedback(strMsg, 100);
                 }
                 else if (status == 2)
                 {
-                    strMsg = String.Format(("The unit is cleaning up flash: {0}"), status);
+                    strMsg = String.Format("The unit is cleaning up flash: {0}", status);
                     DisplayFeedback(strMsg, 100);
                 }
                 else
                 {
-                    strMsg = String.Format(("Error getting Status: {0}"), status);
+                    strMsg = String.Format("Error getting Status: {0}", status);
                     DisplayFeedback(strMsg, 100);
                 }
 
@@ -153,17 +153,17 @@ namespace Project
                 // result leaves the form in its connected layout.
                 if (iErrorCode == 1)
                 {
-                    strMsg = String.Format(("Reader has been disconnected"));
+                    strMsg = "Reader has been disconnected";
                     SetControlVisibility();
                 }
                 else
                 {
-                    strMsg = String.Format(("Error disconnecting reader: {0}"), iErrorCode);
+                    strMsg = String.Format("Error disconnecting reader: {0}", iErrorCode);
                 }
             }
             else
             {
-                strMsg = String.Format(("Unit is already offline"));
+                strMsg = "Unit is already offline";
             }
 
             DisplayFeedback(strMsg, 100);
@@ -260,17 +260,17 @@ namespace Project
                 butWiegandEnable.Enabled = true;
                 butWiegandDisable.Enabled = false;
 
-                strMsg = String.Format(("Wiegand Polling mode not set"));
+                strMsg = "Wiegand Polling mode not set";
             }
             else if (iStatus == 1)
             {
                 butWiegandEnable.Enabled = false;
                 butWiegandDisable.Enabled = true;
-                strMsg = String.Format(("Wiegand Polling mode set"));
+                strMsg = "Wiegand Polling mode set";
             }
             else
             {
-                strMsg = String.Format(("Error getting Polling Mode status: {0}"), iStatus);
+                strMsg = String.Format("Error getting Polling Mode status: {0}", iStatus);
             }
             
             DisplayFeedback(strMsg, 100);            
@@ -285,17 +285,17 @@ namespace Project
             uint iKeypadStatus = 0;
 
             string strMsg;
-            strMsg = String.Format(("Setting Polling mode"));
+            strMsg = "Setting Polling mode";
             DisplayFeedback(strMsg, 100);
             int iStatus = curDevice.SetPollingModeStatus(iWiegandStatus, iKeypadStatus);
             // The set call reports success as 1, not 0.
             if (iStatus == 1)
             {
-                strMsg = String.Format(("Wiegand Polling mode set"));
+                strMsg = "Wiegand Polling mode set";
             }
             else
             {
-                strMsg = String.Format(("Error setting Polling Mode: {0}"), iStatus);
+                strMsg = String.Format("Error setting Polling Mode: {0}", iStatus);
             }
             DisplayFeedback(strMsg, 100);
             // Reading the mode back sets the buttons from what the unit reports, not from what was
@@ -312,16 +312,16 @@ namespace Project
 
             string strMsg;
 
-            strMsg = String.Format(("Disabling Polling mode"));
+            strMsg = "Disabling Polling mode";
             DisplayFeedback(strMsg, 100);
             int iStatus = curDevice.SetPollingModeStatus(iWiegandStatus, iKeypadStatus);
             if (iStatus == 1)
             {
-                strMsg = String.Format(("Disabled Polling mode"));
+                strMsg = "Disabled Polling mode";
             }
             else
             {
-                strMsg = String.Format(("Error setting Polling Mode: {0}"), iStatus);
+                strMsg = String.Format("Error setting Polling Mode: {0}", iStatus);
             }
             DisplayFeedback(strMsg, 100);
             CheckPollingModeStatus();
