@@ -114,11 +114,9 @@ namespace Project
                 // keep the disabled state they were given while offline.
                 if (status == 0)
                 {
-                    {
-                        strMsg = String.Format("The unit is idle: {0}", status);
-                        DisplayFeedback(strMsg, 100);
-                        CheckPollingModeStatus();
-                    }
+                    strMsg = String.Format("The unit is idle: {0}", status);
+                    DisplayFeedback(strMsg, 100);
+                    CheckPollingModeStatus();
                 }
                 else if (status == 1)
                 {
