@@ -171,9 +171,7 @@ namespace Project
 
         public int CheckReaderStatus()
         {
-            int iErrorCode = BII_Status_MT(pUnitHandle);
-
-            return iErrorCode;
+            return BII_Status_MT(pUnitHandle);
 
         }
 
@@ -210,8 +208,7 @@ namespace Project
             uint reserved1 = 0;
             uint reserved2 = 0;
 
-            int iErrorCode = BII_Set_Polling_Mode_MT(pUnitHandle, WiegandStatus, KeyboardStatus, reserved1, reserved2, 0);
-            return iErrorCode;
+            return BII_Set_Polling_Mode_MT(pUnitHandle, WiegandStatus, KeyboardStatus, reserved1, reserved2, 0);
         }
 
 
